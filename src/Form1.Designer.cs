@@ -151,6 +151,7 @@ namespace VelraTo
             this.überToolStripMenuItem.Name = "überToolStripMenuItem";
             this.überToolStripMenuItem.Size = new System.Drawing.Size(53, 20);
             this.überToolStripMenuItem.Text = "Über...";
+            this.überToolStripMenuItem.Click += new System.EventHandler(this.überToolStripMenuItem_Click);
             // 
             // tabControl1
             // 

@@ -10,6 +10,7 @@ using System.Runtime;
 using Microsoft.Win32;
 using System.Xml.Serialization;
 using System.Diagnostics;
+using System.Reflection;
 
 namespace VelraTo
 {
@@ -210,6 +211,8 @@ namespace VelraTo
                             Drives.Add(drive);
                         }
                     }
+                    // The Splash counted before this drive was there.
+                    ThisFilesOnDevices = Splash.GetFilesOnDevices();
                 }
                 else
                 {
@@ -704,6 +707,12 @@ namespace VelraTo
             Application.Exit();
         }
 
+        private void überToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            AssemblyName Name = Assembly.GetExecutingAssembly().GetName();
+            MessageBox.Show(Name.Name + "\nVersion " + Name.Version, "Über...");
+        }
+
         private void button1_Click(object sender, EventArgs e)
         {
             DeviceName DeviceNameWindow = new DeviceName(DeviceInfo.VolumeLabel);
@@ -719,11 +728,12 @@ namespace VelraTo
                 DriveInfo Drive = DeviceInfo;
                 
                 // The entry is replaced rather than edited, because a combo box does not refresh a
-                // plain string item in place.
+                // plain string item in place. RemoveAt can change the selection too, so the flag is
+                // cleared before it.
+                Drives_cmb__index_changed = false;
                 Drives_cmb.Items.RemoveAt(i);
                 Drives_cmb.Items.Insert(i, Drive.VolumeLabel + " (" + Drive.Name.Substring(0, 2) + ")");
                 
-                Drives_cmb__index_changed = false;
                 Drives_cmb.SelectedIndex = i;
                 Drives_cmb__index_changed = true;
             }
@@ -731,6 +741,8 @@ namespace VelraTo
 
         private void toolStripButton1_Click(object sender, EventArgs e)
         {
+            // Files added since the last count would take the details progress past 100 %.
+            ThisFilesOnDevices = Splash.GetFilesOnDevices();
             this.DoWork_OnSelectedIndexChanged();
         }
 

@@ -319,6 +319,8 @@ namespace VelraTo
                             tempDrivesList.Add(drive);
                         }
                     }
+                    // The Splash counted before this drive was there.
+                    ThisFilesOnDevices = Splash.GetFilesOnDevices();
                 }
                 else
                 {
@@ -357,7 +359,8 @@ namespace VelraTo
 
             // Selecting index 0 raises SelectedIndexChanged. The stored index starts at -1, so
             // this starts the first scan.
-            Drives_cmb.SelectedIndex = 0;
+            if (Drives_cmb.Items.Count > 0)
+                Drives_cmb.SelectedIndex = 0;
         }
 
         private void DeviceInfo_bgw_DoWork(object sender, DoWorkEventArgs e)
@@ -861,6 +864,11 @@ namespace VelraTo
             Application.Exit();
         }
 
+        private void überToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            MessageBox.Show(AssemblyTitle + "\nVersion " + Assembly.GetExecutingAssembly().GetName().Version, "About...");
+        }
+
         private void button1_Click(object sender, EventArgs e)
         {
             DeviceName_en deviceName = new DeviceName_en(DeviceInfo.VolumeLabel);
@@ -875,12 +883,12 @@ namespace VelraTo
                 int ComboBox_SelectedIndex = Drives_cmb.SelectedIndex;
                 DriveInfo drive = DeviceInfo;
 
-                Drives_cmb.Items.RemoveAt(ComboBox_SelectedIndex);
-                Drives_cmb.Items.Insert(ComboBox_SelectedIndex,
-                                        drive.VolumeLabel + " (" + drive.Name.Substring(0, 2) + ")");
                 // RemoveAt and Insert change the selection, so the flag is cleared until the same
                 // index is selected again. This keeps the rename from starting a new scan.
                 Drives_cmb__index_changed = false;
+                Drives_cmb.Items.RemoveAt(ComboBox_SelectedIndex);
+                Drives_cmb.Items.Insert(ComboBox_SelectedIndex,
+                                        drive.VolumeLabel + " (" + drive.Name.Substring(0, 2) + ")");
                 Drives_cmb.SelectedIndex = ComboBox_SelectedIndex;
                 Drives_cmb__index_changed = true;
             }
@@ -888,6 +896,8 @@ namespace VelraTo
 
         private void toolStripButton1_Click(object sender, EventArgs e)
         {
+            // Files added since the last count would take the details progress past 100 %.
+            ThisFilesOnDevices = Splash.GetFilesOnDevices();
             DoWork_OnSelectedIndexChanged();
         }
 
@@ -1067,6 +1077,7 @@ namespace VelraTo
             this.überToolStripMenuItem.Name = "überToolStripMenuItem";
             this.überToolStripMenuItem.Size = new Size(61, 20);
             this.überToolStripMenuItem.Text = "About...";
+            this.überToolStripMenuItem.Click += new EventHandler(this.überToolStripMenuItem_Click);
             //
             // tabControl1
             //

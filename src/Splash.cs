@@ -1,0 +1,59 @@
+using System.Collections;
+using System.ComponentModel;
+using System.IO;
+using System.Windows.Forms;
+
+namespace VelraTo
+{
+    /// <summary>
+    /// Shown on a normal start. It sums the bytes on each removable drive, then opens the main
+    /// window in the language of data\settings.ini and closes itself.
+    /// </summary>
+    public partial class Splash : Form
+    {
+        public Splash()
+        {
+            InitializeComponent();
+            Count_bgw.RunWorkerAsync();
+        }
+
+        /// <summary>
+        /// One byte total per ready removable drive, in the order and with the file search of
+        /// Form1.GetDevices_bgw_DoWork and DeviceInfo_Details_bgw_DoWork, so that the details
+        /// progress reaches exactly 100 % at the end of a scan.
+        /// </summary>
+        public static long[] GetFilesOnDevices()
+        {
+            ArrayList Totals = new ArrayList();
+            foreach (DriveInfo drive in DriveInfo.GetDrives())
+            {
+                if (drive.IsReady && drive.DriveType == DriveType.Removable)
+                {
+                    long Size = 0;
+                    foreach (FileInfo file in drive.RootDirectory.GetFiles("*.*", SearchOption.AllDirectories))
+                    {
+                        Size += file.Length;
+                    }
+                    Totals.Add(Size);
+                }
+            }
+            return (long[])Totals.ToArray(typeof(long));
+        }
+
+        private void Count_bgw_DoWork(object sender, DoWorkEventArgs e)
+        {
+            e.Result = GetFilesOnDevices();
+        }
+
+        private void Count_bgw_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        {
+            long[] FilesOnDevices = (long[])e.Result;
+            IniFile Config = new IniFile(Application.StartupPath + "\\data\\settings.ini");
+            if (Config.getValue("Main", "language", false) == "en")
+                new Form1_en(FilesOnDevices).Show();
+            else
+                new Form1(FilesOnDevices).Show();
+            Close();
+        }
+    }
+}
