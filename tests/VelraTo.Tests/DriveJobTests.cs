@@ -67,6 +67,24 @@ namespace VelraTo.Tests
         }
 
         [Fact]
+        public void RefreshScansFilesAddedSinceTheStart()
+        {
+            string stick = Ui.Stick();
+            Ui.WriteFile(Path.Combine(stick, "a.txt"), 10);
+            Ui.Run(() =>
+            {
+                Form1 main = Scanned(new Form1(Splash.GetFilesOnDevices()), "4 Elemente");
+                Ui.WriteFile(Path.Combine(stick, "b.avi"), 2000);
+
+                Ui.Find<ToolStrip>(main, "toolStrip1").Items["RefreshInfos_btn"].PerformClick();
+
+                Assert.Equal("Informationen werden gesammelt...", Ui.Count(main));
+                Scanned(main, "4 Elemente");
+                Assert.Equal("1.95 KB", Ui.Find<ListView>(main, "Details_lstv").Items[1].SubItems[1].Text);
+            });
+        }
+
+        [Fact]
         public void DeletingTheIconRemovesKeyAndFileAndShowsTheAlternative()
         {
             string stick = Ui.Stick();
