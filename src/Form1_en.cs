@@ -897,7 +897,7 @@ namespace VelraTo
         private void toolStripButton1_Click(object sender, EventArgs e)
         {
             // Files added since the last count would take the details progress past 100 %.
-            ThisFilesOnDevices = Splash.GetFilesOnDevices();
+            ThisFilesOnDevices[Drives_cmb__index] = Splash.GetFilesOnDevice(DeviceInfo);
             DoWork_OnSelectedIndexChanged();
         }
 

@@ -29,15 +29,23 @@ namespace VelraTo
             {
                 if (drive.IsReady && drive.DriveType == DriveType.Removable)
                 {
-                    long Size = 0;
-                    foreach (FileInfo file in drive.RootDirectory.GetFiles("*.*", SearchOption.AllDirectories))
-                    {
-                        Size += file.Length;
-                    }
-                    Totals.Add(Size);
+                    Totals.Add(GetFilesOnDevice(drive));
                 }
             }
             return (long[])Totals.ToArray(typeof(long));
+        }
+
+        /// <summary>
+        /// The bytes of every file on the drive, subfolders included.
+        /// </summary>
+        public static long GetFilesOnDevice(DriveInfo drive)
+        {
+            long Size = 0;
+            foreach (FileInfo file in drive.RootDirectory.GetFiles("*.*", SearchOption.AllDirectories))
+            {
+                Size += file.Length;
+            }
+            return Size;
         }
 
         private void Count_bgw_DoWork(object sender, DoWorkEventArgs e)

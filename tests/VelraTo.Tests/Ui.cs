@@ -15,7 +15,7 @@ using Xunit;
 namespace VelraTo.Tests
 {
     /// <summary>
-    /// Runs a test's forms on an STA thread of their own, as Program.Main does, and makes the
+    /// Runs the tests' forms on one STA thread, as Program.Main does, and makes the
     /// temporary folders that stand in for USB sticks.
     /// </summary>
     static class Ui
