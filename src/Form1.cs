@@ -591,6 +591,8 @@ namespace VelraTo
         {
             Drives_cmb__index = Drives_cmb.SelectedIndex;
             DeviceInfo = Devices[Drives_cmb__index];
+            // Files added since the last count would take the details progress past 100 %.
+            ThisFilesOnDevices[Drives_cmb__index] = Splash.GetFilesOnDevice(DeviceInfo);
 
             Details_prg.Maximum = 100;
             Details_lstv.Items.Clear();
@@ -741,8 +743,6 @@ namespace VelraTo
 
         private void toolStripButton1_Click(object sender, EventArgs e)
         {
-            // Files added since the last count would take the details progress past 100 %.
-            ThisFilesOnDevices[Drives_cmb__index] = Splash.GetFilesOnDevice(DeviceInfo);
             this.DoWork_OnSelectedIndexChanged();
         }
 

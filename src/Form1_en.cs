@@ -733,6 +733,8 @@ namespace VelraTo
         {
             Drives_cmb__index = Drives_cmb.SelectedIndex;
             DeviceInfo = Devices[Drives_cmb__index];
+            // Files added since the last count would take the details progress past 100 %.
+            ThisFilesOnDevices[Drives_cmb__index] = Splash.GetFilesOnDevice(DeviceInfo);
 
             // Both percentage helpers return values in 0..100, so the bar's Maximum is fixed at
             // 100.
@@ -896,8 +898,6 @@ namespace VelraTo
 
         private void toolStripButton1_Click(object sender, EventArgs e)
         {
-            // Files added since the last count would take the details progress past 100 %.
-            ThisFilesOnDevices[Drives_cmb__index] = Splash.GetFilesOnDevice(DeviceInfo);
             DoWork_OnSelectedIndexChanged();
         }
 

@@ -67,20 +67,30 @@ namespace VelraTo.Tests
         }
 
         [Fact]
-        public void RefreshScansFilesAddedSinceTheStart()
+        public void SwitchingDrivesAndRefreshScanFilesAddedSinceTheStart()
         {
-            string stick = Ui.Stick();
-            Ui.WriteFile(Path.Combine(stick, "a.txt"), 10);
+            string first = Ui.Stick(), second = Ui.Stick();
+            Ui.WriteFile(Path.Combine(first, "a.txt"), 10);
+            Ui.WriteFile(Path.Combine(second, "a.txt"), 500);
+            Environment.SetEnvironmentVariable("VELRATO_DRIVES", first + Path.PathSeparator + second);
             Ui.Run(() =>
             {
                 Form1 main = Scanned(new Form1(Splash.GetFilesOnDevices()), "4 Elemente");
-                Ui.WriteFile(Path.Combine(stick, "b.avi"), 2000);
+                ComboBox drives = Ui.Find<ComboBox>(main, "Drives_cmb");
+                ListView details = Ui.Find<ListView>(main, "Details_lstv");
+                Ui.WriteFile(Path.Combine(first, "b.avi"), 2000);
 
-                Ui.Find<ToolStrip>(main, "toolStrip1").Items["RefreshInfos_btn"].PerformClick();
-
+                drives.SelectedIndex = 1;
+                Scanned(main, "4 Elemente");
+                drives.SelectedIndex = 0;
                 Assert.Equal("Informationen werden gesammelt...", Ui.Count(main));
                 Scanned(main, "4 Elemente");
-                Assert.Equal("1.95 KB", Ui.Find<ListView>(main, "Details_lstv").Items[1].SubItems[1].Text);
+                Assert.Equal("1.95 KB", details.Items[1].SubItems[1].Text);
+
+                Ui.WriteFile(Path.Combine(first, "c.png"), 5000);
+                Ui.Find<ToolStrip>(main, "toolStrip1").Items["RefreshInfos_btn"].PerformClick();
+                Scanned(main, "4 Elemente");
+                Assert.Equal("4.88 KB", details.Items[2].SubItems[1].Text);
             });
         }
 
