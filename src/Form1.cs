@@ -11,6 +11,7 @@ using Microsoft.Win32;
 using System.Xml.Serialization;
 using System.Diagnostics;
 using System.Reflection;
+using System.Globalization;
 
 namespace VelraTo
 {
@@ -29,6 +30,7 @@ namespace VelraTo
         int Details_lstv__int;
 
         protected delegate void SetDriveIconCMS_Delegate();
+        protected delegate void SetDriveIcon_Delegate(Image DriveImage);
         protected delegate void DeviceInfo_SetLabels_Delegate(string Kapazität, string Belegung, string FreierSpeicher, int Belegung_Max_prg, int Belegung_Val_prg);
 
         protected delegate void SetForm_Visible__Delegate(bool isVisible);
@@ -266,9 +268,9 @@ namespace VelraTo
 
             string CapacitySize = FormatSize(DeviceInfo.TotalSize);
             string Allocation;
-            // Under a culture whose decimal separator is a comma, the "#" format drops the leading
-            // zero, so 0.45 prints as ",45". The branch adds a "0" to show "0,45%".
-            if (GetPercentage(Progress, Capacity, 2).StartsWith(","))
+            // The "#" format drops the leading zero, so 0.45 prints as ",45" or ".45", depending on
+            // the culture. The branch adds a "0" to show "0,45%".
+            if (GetPercentage(Progress, Capacity, 2).StartsWith(CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator))
             {
                 Allocation = FormatSize(DeviceInfo.TotalSize - DeviceInfo.TotalFreeSpace) +
                                    " (0" +
@@ -285,7 +287,8 @@ namespace VelraTo
             string FreeSpace = FormatSize(DeviceInfo.TotalFreeSpace);
 
             // Outside this branch, the drive shows the built-in alternative icon whenever
-            // autorun.inf or the icon file it names is missing.
+            // autorun.inf or the icon file it names is missing, or that file is not an icon.
+            Image DriveImage;
             if (File.Exists(DeviceInfo.RootDirectory + "\\autorun.inf"))
             {
                 // RootDirectory already ends in a backslash, so this path has no extra separator,
@@ -293,35 +296,49 @@ namespace VelraTo
                 IniFile Config = new IniFile(DeviceInfo.RootDirectory + "autorun.inf");
                 if (File.Exists(DeviceInfo.RootDirectory + "\\" + Config.getValue("AutoRun", "ICON", false)))
                 {
-                    Icon ico = new Icon(DeviceInfo.RootDirectory + "\\" + Config.getValue("AutoRun", "ICON", false));
-                    // The icon is rescaled to 64x64 to fit the 68x68 button. The background image
-                    // is set directly from the worker thread, unlike the labels, which are
-                    // marshalled.
-                    Icon icon64 = new Icon(ico, 64, 64);
-                    DriveIcon_btn.BackgroundImage = icon64.ToBitmap();
+                    try
+                    {
+                        Icon ico = new Icon(DeviceInfo.RootDirectory + "\\" + Config.getValue("AutoRun", "ICON", false));
+                        // The icon is rescaled to 64x64 to fit the 68x68 button. Like the labels,
+                        // the image is handed to the UI thread below.
+                        Icon icon64 = new Icon(ico, 64, 64);
+                        DriveImage = icon64.ToBitmap();
+                        ico.Dispose();
+                        icon64.Dispose();
+                    }
+                    catch (ArgumentException)
+                    {
+                        DriveImage = VelraTo.Properties.Resources.DriveIcon_Alternative;
+                    }
                 }
                 else
                 {
-                    DriveIcon_btn.BackgroundImage = VelraTo.Properties.Resources.DriveIcon_Alternative;
+                    DriveImage = VelraTo.Properties.Resources.DriveIcon_Alternative;
                 }
             }
             else
             {
-                DriveIcon_btn.BackgroundImage = VelraTo.Properties.Resources.DriveIcon_Alternative;
+                DriveImage = VelraTo.Properties.Resources.DriveIcon_Alternative;
             }
 
             if (this.InvokeRequired)
             {
-                // The context menu and the labels are updated through Invoke, because this method
-                // runs on the worker thread.
+                // The image, the context menu and the labels are updated through Invoke, because
+                // this method runs on the worker thread.
+                this.Invoke(new SetDriveIcon_Delegate(this.SetDriveIcon), DriveImage);
                 this.Invoke(new SetDriveIconCMS_Delegate(this.SetDriveIconCMS));
                 this.Invoke(new DeviceInfo_SetLabels_Delegate(this.DeviceInfo_SetLabels), CapacitySize, Allocation, FreeSpace, Capacity, Progress);
             }
             else
             {
+                this.SetDriveIcon(DriveImage);
                 this.SetDriveIconCMS();
                 this.DeviceInfo_SetLabels(CapacitySize, Allocation, FreeSpace, Capacity, Progress);
             }
+        }
+        private void SetDriveIcon(Image DriveImage)
+        {
+            DriveIcon_btn.BackgroundImage = DriveImage;
         }
         /// <summary>
         /// When there is no ICON entry, the delete item is disabled and the change item reads
@@ -450,13 +467,14 @@ namespace VelraTo
                 string ŤImages = GetPercentageByLong(SizeImages, DeviceInfo.TotalSize, 2);
                 string ŤOthers = GetPercentageByLong(SizeOthers, DeviceInfo.TotalSize, 2);
 
-                // ",00" means a share under 0.005 %, which is shown as 0%. A leading comma is
-                // otherwise given a zero, as in "0,45%".
-                if (ŤMusic.StartsWith(",00"))
+                // ",00" means a share under 0.005 %, which is shown as 0%. A leading decimal
+                // separator is otherwise given a zero, as in "0,45%".
+                string Separator = CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator;
+                if (ŤMusic.StartsWith(Separator + "00"))
                 {
                     Music.SubItems.Add("0%");
                 }
-                else if (ŤMusic.StartsWith(","))
+                else if (ŤMusic.StartsWith(Separator))
                 {
                     Music.SubItems.Add("0" + ŤMusic + "%");
                 }
@@ -469,11 +487,11 @@ namespace VelraTo
                     Music.SubItems.Add(ŤMusic + "%");
                 }
 
-                if (ŤMovies.StartsWith(",00"))
+                if (ŤMovies.StartsWith(Separator + "00"))
                 {
                     Movies.SubItems.Add("0%");
                 }
-                else if (ŤMovies.StartsWith(","))
+                else if (ŤMovies.StartsWith(Separator))
                 {
                     Movies.SubItems.Add("0" + ŤMovies + "%");
                 }
@@ -486,11 +504,11 @@ namespace VelraTo
                     Movies.SubItems.Add(ŤMovies + "%");
                 }
 
-                if (ŤImages.StartsWith(",00"))
+                if (ŤImages.StartsWith(Separator + "00"))
                 {
                     Images.SubItems.Add("0%");
                 }
-                else if (ŤImages.StartsWith(","))
+                else if (ŤImages.StartsWith(Separator))
                 {
                     Images.SubItems.Add("0" + ŤImages + "%");
                 }
@@ -503,11 +521,11 @@ namespace VelraTo
                     Images.SubItems.Add(ŤImages + "%");
                 }
 
-                if (ŤOthers.StartsWith(",00"))
+                if (ŤOthers.StartsWith(Separator + "00"))
                 {
                     Others.SubItems.Add("0%");
                 }
-                else if (ŤOthers.StartsWith(","))
+                else if (ŤOthers.StartsWith(Separator))
                 {
                     Others.SubItems.Add("0" + ŤOthers + "%");
                 }
@@ -566,6 +584,9 @@ namespace VelraTo
         }
         private void DeviceInfo_Details_bgw_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            // A scan that failed, for example on a folder that denies access, says why.
+            if (e.Error != null)
+                Elemente_lbl.Text = e.Error.Message;
             Details_prg.Value = 0;
             Details_Status__lbl.Text = "Aktueller Fortschritt: 0%";
             Details_pnl.Visible = false;
@@ -650,12 +671,17 @@ namespace VelraTo
                 try
                 {
                     // Any existing icon is kept as a hidden backup. A missing source file is
-                    // ignored by the empty catch.
+                    // ignored by the empty catch. A hidden file can't be overwritten, so the
+                    // earlier backup and icon are unhidden first.
+                    if (File.Exists(DeviceInfo.RootDirectory + "\\SYSTEM\\M6 (backup).ico"))
+                        File.SetAttributes(DeviceInfo.RootDirectory + "\\SYSTEM\\M6 (backup).ico", FileAttributes.Normal);
                     File.Copy(DeviceInfo.RootDirectory + "\\SYSTEM\\M6.ico", DeviceInfo.RootDirectory + "\\SYSTEM\\M6 (backup).ico", true);
                 }
                 catch
                 {
                 }
+                if (File.Exists(DeviceInfo.RootDirectory + "\\SYSTEM\\M6.ico"))
+                    File.SetAttributes(DeviceInfo.RootDirectory + "\\SYSTEM\\M6.ico", FileAttributes.Normal);
                 File.Copy(DriveIcon_ofd.FileName, DeviceInfo.RootDirectory + "\\SYSTEM\\M6.ico", true);
                 try
                 {
@@ -680,9 +706,19 @@ namespace VelraTo
                 Config.setValue("AutoRun", "ICON", "SYSTEM\\M6.ico", false);
                 Config.Save();
 
-                Icon ico = new Icon(DeviceInfo.RootDirectory + "\\" + Config.getValue("AutoRun", "ICON", false));
-                Icon icon64 = new Icon(ico, 64, 64);
-                DriveIcon_btn.BackgroundImage = icon64.ToBitmap();
+                try
+                {
+                    Icon ico = new Icon(DeviceInfo.RootDirectory + "\\" + Config.getValue("AutoRun", "ICON", false));
+                    Icon icon64 = new Icon(ico, 64, 64);
+                    DriveIcon_btn.BackgroundImage = icon64.ToBitmap();
+                    ico.Dispose();
+                    icon64.Dispose();
+                }
+                catch (ArgumentException)
+                {
+                    // A chosen file that is not an icon shows the alternative, as on the next scan.
+                    DriveIcon_btn.BackgroundImage = VelraTo.Properties.Resources.DriveIcon_Alternative;
+                }
 
                 SetDriveIconCMS();
             }

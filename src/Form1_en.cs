@@ -6,6 +6,7 @@ using System.Diagnostics;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Drawing.Imaging;
+using System.Globalization;
 using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
@@ -25,6 +26,7 @@ namespace VelraTo
                                                               int Belegung_Max_prg, int Belegung_Val_prg);
 
         protected delegate void SetDriveIconCMS_Delegate();
+        protected delegate void SetDriveIcon_Delegate(Image DriveImage);
         protected delegate void SetForm_Visible__Delegate(bool isVisible);
         protected delegate void SetProgressbar_Details__Delegate(int Files);
         protected delegate void UpdateProgessCallback2__DeviceInfo_Details_Delegate(long finishedFolders);
@@ -374,9 +376,9 @@ namespace VelraTo
             string Kapazität = FormatSize(DeviceInfo.TotalSize);
             string Belegung;
 
-            // A leading comma means the usage is below 1% under a comma culture, so a "0" is put
-            // in front. For example, ",42" is shown as "0,42%".
-            if (GetPercentage(Belegung_Val_prg, Belegung_Max_prg, 2).StartsWith(","))
+            // A leading decimal separator means the usage is below 1%, so a "0" is put in front.
+            // For example, ",42" is shown as "0,42%".
+            if (GetPercentage(Belegung_Val_prg, Belegung_Max_prg, 2).StartsWith(CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator))
             {
                 Belegung = FormatSize(DeviceInfo.TotalSize - DeviceInfo.TotalFreeSpace) + " (0" +
                            GetPercentage(Belegung_Val_prg, Belegung_Max_prg, 2) + "%)";
@@ -390,32 +392,43 @@ namespace VelraTo
             string FreierSpeicher = FormatSize(DeviceInfo.TotalFreeSpace);
 
             // The icon is read from the ICON key of autorun.inf in the drive root. It is scaled to
-            // 64x64 to fit the 68x68 button. If the file or the icon named in it is missing, the
-            // built-in image is used.
+            // 64x64 to fit the 68x68 button. If the file or the icon named in it is missing, or
+            // that file is not an icon, the built-in image is used.
+            Image DriveImage;
             if (File.Exists(DeviceInfo.RootDirectory + "\\autorun.inf"))
             {
                 IniFile autorun_ini = new IniFile(DeviceInfo.RootDirectory + "autorun.inf");
 
                 if (File.Exists(DeviceInfo.RootDirectory + "\\" + autorun_ini.getValue("AutoRun", "ICON", false)))
                 {
-                    Icon DriveIcon = new Icon(DeviceInfo.RootDirectory + "\\" + autorun_ini.getValue("AutoRun", "ICON", false));
-                    Icon resizedIcon = new Icon(DriveIcon, 64, 64);
-                    DriveIcon_btn.BackgroundImage = resizedIcon.ToBitmap();
+                    try
+                    {
+                        Icon DriveIcon = new Icon(DeviceInfo.RootDirectory + "\\" + autorun_ini.getValue("AutoRun", "ICON", false));
+                        Icon resizedIcon = new Icon(DriveIcon, 64, 64);
+                        DriveImage = resizedIcon.ToBitmap();
+                        DriveIcon.Dispose();
+                        resizedIcon.Dispose();
+                    }
+                    catch (ArgumentException)
+                    {
+                        DriveImage = Resources.DriveIcon_Alternative;
+                    }
                 }
                 else
                 {
-                    DriveIcon_btn.BackgroundImage = Resources.DriveIcon_Alternative;
+                    DriveImage = Resources.DriveIcon_Alternative;
                 }
             }
             else
             {
-                DriveIcon_btn.BackgroundImage = Resources.DriveIcon_Alternative;
+                DriveImage = Resources.DriveIcon_Alternative;
             }
 
-            // The context menu text is set before the labels. Both calls are marshalled to the UI
-            // thread because they touch controls.
+            // The image and the context menu text are set before the labels. All calls are
+            // marshalled to the UI thread because they touch controls.
             if (InvokeRequired)
             {
+                Invoke(new SetDriveIcon_Delegate(SetDriveIcon), new object[] {DriveImage});
                 Invoke(new SetDriveIconCMS_Delegate(SetDriveIconCMS));
                 Invoke(new DeviceInfo_SetLabels_Delegate(DeviceInfo_SetLabels), new object[]
                                                                                     {
@@ -426,9 +439,15 @@ namespace VelraTo
             }
             else
             {
+                SetDriveIcon(DriveImage);
                 SetDriveIconCMS();
                 DeviceInfo_SetLabels(Kapazität, Belegung, FreierSpeicher, Belegung_Max_prg, Belegung_Val_prg);
             }
+        }
+
+        private void SetDriveIcon(Image DriveImage)
+        {
+            DriveIcon_btn.BackgroundImage = DriveImage;
         }
 
         /// <summary>
@@ -578,13 +597,14 @@ namespace VelraTo
 
                 {
                     // With 2 decimals, a zero share formats as "00" and a share that rounds to
-                    // zero formats as ",00". Both are shown as "0%". Any other leading comma gets
-                    // a "0" added in front.
-                    if (Prozent1.StartsWith(",00"))
+                    // zero formats as ",00" or ".00". Both are shown as "0%". Any other leading
+                    // decimal separator gets a "0" added in front.
+                    string Separator = CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator;
+                    if (Prozent1.StartsWith(Separator + "00"))
                     {
                         lvi.SubItems.Add("0%");
                     }
-                    else if (Prozent1.StartsWith(","))
+                    else if (Prozent1.StartsWith(Separator))
                     {
                         lvi.SubItems.Add("0" + Prozent1 + "%");
                     }
@@ -597,11 +617,11 @@ namespace VelraTo
                         lvi.SubItems.Add(Prozent1 + "%");
                     }
 
-                    if (Prozent2.StartsWith(",00"))
+                    if (Prozent2.StartsWith(Separator + "00"))
                     {
                         lvi2.SubItems.Add("0%");
                     }
-                    else if (Prozent2.StartsWith(","))
+                    else if (Prozent2.StartsWith(Separator))
                     {
                         lvi2.SubItems.Add("0" + Prozent2 + "%");
                     }
@@ -614,11 +634,11 @@ namespace VelraTo
                         lvi2.SubItems.Add(Prozent2 + "%");
                     }
 
-                    if (Prozent3.StartsWith(",00"))
+                    if (Prozent3.StartsWith(Separator + "00"))
                     {
                         lvi3.SubItems.Add("0%");
                     }
-                    else if (Prozent3.StartsWith(","))
+                    else if (Prozent3.StartsWith(Separator))
                     {
                         lvi3.SubItems.Add("0" + Prozent3 + "%");
                     }
@@ -631,11 +651,11 @@ namespace VelraTo
                         lvi3.SubItems.Add(Prozent3 + "%");
                     }
 
-                    if (Prozent4.StartsWith(",00"))
+                    if (Prozent4.StartsWith(Separator + "00"))
                     {
                         lvi4.SubItems.Add("0%");
                     }
-                    else if (Prozent4.StartsWith(","))
+                    else if (Prozent4.StartsWith(Separator))
                     {
                         lvi4.SubItems.Add("0" + Prozent4 + "%");
                     }
@@ -707,7 +727,10 @@ namespace VelraTo
         private void DeviceInfo_Details_bgw_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             // This resets the progress display for the next scan. It then swaps the progress panel
-            // back for the list and enables refresh again.
+            // back for the list and enables refresh again. A scan that failed, for example on a
+            // folder that denies access, says why.
+            if (e.Error != null)
+                Elemente_lbl.Text = e.Error.Message;
             Details_prg.Value = 0;
             Details_Status__lbl.Text = "Current progress: 0%";
             Details_pnl.Visible = false;
@@ -796,12 +819,18 @@ namespace VelraTo
                 Directory.CreateDirectory(DeviceInfo.RootDirectory + "\\SYSTEM");
                 try
                 {
+                    // A hidden file can't be overwritten, so the earlier backup and icon are
+                    // unhidden first.
+                    if (File.Exists(DeviceInfo.RootDirectory + "\\SYSTEM\\M6 (backup).ico"))
+                        File.SetAttributes(DeviceInfo.RootDirectory + "\\SYSTEM\\M6 (backup).ico", FileAttributes.Normal);
                     File.Copy(DeviceInfo.RootDirectory + "\\SYSTEM\\M6.ico",
                               DeviceInfo.RootDirectory + "\\SYSTEM\\M6 (backup).ico", true);
                 }
                 catch
                 {
                 }
+                if (File.Exists(DeviceInfo.RootDirectory + "\\SYSTEM\\M6.ico"))
+                    File.SetAttributes(DeviceInfo.RootDirectory + "\\SYSTEM\\M6.ico", FileAttributes.Normal);
                 File.Copy(DriveIcon_ofd.FileName, DeviceInfo.RootDirectory + "\\SYSTEM\\M6.ico", true);
                 try
                 {
@@ -831,9 +860,20 @@ namespace VelraTo
                 autorun_ini.setValue("AutoRun", "ICON", @"SYSTEM\M6.ico", false);
                 autorun_ini.Save();
 
-                Icon DriveIcon = new Icon(DeviceInfo.RootDirectory + "\\" + autorun_ini.getValue("AutoRun", "ICON", false));
-                Icon resizedIcon = new Icon(DriveIcon, 64, 64);
-                DriveIcon_btn.BackgroundImage = resizedIcon.ToBitmap();
+                try
+                {
+                    Icon DriveIcon = new Icon(DeviceInfo.RootDirectory + "\\" + autorun_ini.getValue("AutoRun", "ICON", false));
+                    Icon resizedIcon = new Icon(DriveIcon, 64, 64);
+                    DriveIcon_btn.BackgroundImage = resizedIcon.ToBitmap();
+                    DriveIcon.Dispose();
+                    resizedIcon.Dispose();
+                }
+                catch (ArgumentException)
+                {
+                    // A chosen file that is not an icon shows the built-in image, as the next scan
+                    // does.
+                    DriveIcon_btn.BackgroundImage = Resources.DriveIcon_Alternative;
+                }
                 SetDriveIconCMS();
             }
         }

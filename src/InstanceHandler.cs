@@ -35,12 +35,19 @@ namespace VelraTo
                 // Ignore the current process
                 if (process.Id != current.Id)
                 {
-                    // Make sure that the process is running from the exe file.
-                    if (Assembly.GetExecutingAssembly().Location.Replace("/", "\\") ==
-                        process.MainModule.FileName)
+                    try
                     {
-                        // Return the other process instance.
-                        return process;
+                        // Make sure that the process is running from the exe file.
+                        if (Assembly.GetExecutingAssembly().Location.Replace("/", "\\") ==
+                            process.MainModule.FileName)
+                        {
+                            // Return the other process instance.
+                            return process;
+                        }
+                    }
+                    catch (System.ComponentModel.Win32Exception)
+                    {
+                        // Another user's copy can't be read, and it is not this user's instance.
                     }
                 }
             }

@@ -1,3 +1,4 @@
+using System;
 using System.Collections;
 using System.ComponentModel;
 using System.IO;
@@ -41,9 +42,20 @@ namespace VelraTo
         public static long GetFilesOnDevice(DriveInfo drive)
         {
             long Size = 0;
-            foreach (FileInfo file in drive.RootDirectory.GetFiles("*.*", SearchOption.AllDirectories))
+            try
             {
-                Size += file.Length;
+                foreach (FileInfo file in drive.RootDirectory.GetFiles("*.*", SearchOption.AllDirectories))
+                {
+                    Size += file.Length;
+                }
+            }
+            catch (UnauthorizedAccessException)
+            {
+                // A folder that denies access, or a drive pulled out since, ends the count. The
+                // details scan then meets the same error and shows it.
+            }
+            catch (IOException)
+            {
             }
             return Size;
         }

@@ -25,6 +25,9 @@ namespace VelraTo.Tests
         {
             string first = Ui.Stick(), second = Ui.Stick();
             Ui.WriteFile(Path.Combine(first, "a.txt"), 10);
+            // An autorun.inf whose icon is no .ico file must not keep the figures from showing.
+            Ui.WriteFile(Path.Combine(first, "start.exe"), 100);
+            File.WriteAllLines(Path.Combine(first, "autorun.inf"), new[] { "[autorun]", "icon=start.exe" });
             Directory.CreateDirectory(second);
             Environment.SetEnvironmentVariable("VELRATO_DRIVES", first + Path.PathSeparator + second);
             Ui.Run(() =>
@@ -63,6 +66,7 @@ namespace VelraTo.Tests
                 Assert.Equal(new[] { "Music 3.91 KB", "Videos 1.95 KB", "Pictures 4.88 KB", "Miscellaneous 1000 B" },
                     details.Items.Cast<ListViewItem>().Select(row => row.Text + " " + row.SubItems[1].Text));
                 Assert.True(details.Visible);
+                Assert.NotEqual("-", Ui.Find<Label>(main, "Kapazität_lbl").Text);
             });
         }
 
@@ -91,6 +95,12 @@ namespace VelraTo.Tests
                 Ui.Find<ToolStrip>(main, "toolStrip1").Items["RefreshInfos_btn"].PerformClick();
                 Scanned(main, "4 Elemente");
                 Assert.Equal("4.88 KB", details.Items[2].SubItems[1].Text);
+
+                // Pulled out: the scan's error is shown instead of an empty list.
+                Directory.Delete(first, true);
+                Ui.Find<ToolStrip>(main, "toolStrip1").Items["RefreshInfos_btn"].PerformClick();
+                Ui.PumpUntil(() => details.Visible);
+                Assert.Contains(Path.GetFileName(first), Ui.Count(main));
             });
         }
 

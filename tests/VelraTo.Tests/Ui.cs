@@ -31,6 +31,8 @@ namespace VelraTo.Tests
                 // Sizes such as "2.93 KB" are written with the decimal point.
                 CultureInfo.DefaultThreadCurrentCulture = CultureInfo.InvariantCulture;
                 Thread.CurrentThread.CurrentCulture = CultureInfo.InvariantCulture;
+                // As under a debugger on Windows, a control touched from a worker thread throws.
+                Control.CheckForIllegalCrossThreadCalls = true;
                 foreach (Action body in Work.GetConsumingEnumerable())
                     body();
             });
