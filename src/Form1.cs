@@ -142,34 +142,34 @@ namespace VelraTo
         /// </summary>
         public static String FormatSize(Int64 size)
         {
-            double Convert = (double)size;
+            double number = size;
             if (size < 1024)
             {
                 return size.ToString() + " B";
             }
             else if (size < 1048576)
             {
-                Convert /= 1024;
-                Convert = Math.Round(Convert, 2);
-                return Convert.ToString() + " KB";
+                number /= 1024;
+                number = Math.Round(number, 2);
+                return number.ToString() + " KB";
             }
             else if (size < 1073741824)
             {
-                Convert /= 1048576;
-                Convert = Math.Round(Convert, 2);
-                return Convert.ToString() + " MB";
+                number /= 1048576;
+                number = Math.Round(number, 2);
+                return number.ToString() + " MB";
             }
             else if (size < 1099511627776)
             {
-                Convert /= 1073741824;
-                Convert = Math.Round(Convert, 2);
-                return Convert.ToString() + " GB";
+                number /= 1073741824;
+                number = Math.Round(number, 2);
+                return number.ToString() + " GB";
             }
             else if (size < 1125899906842624)
             {
-                Convert /= 1099511627776;
-                Convert = Math.Round(Convert, 2);
-                return Convert.ToString() + " TB";
+                number /= 1099511627776;
+                number = Math.Round(number, 2);
+                return number.ToString() + " TB";
             }
 
             return size.ToString() + " B";
@@ -202,8 +202,7 @@ namespace VelraTo
                 }
 
                 NoDevice NoDeviceWindow = new NoDevice();
-                DialogResult NoDeviceResult = new DialogResult();
-                NoDeviceResult = NoDeviceWindow.ShowDialog();
+                DialogResult NoDeviceResult = NoDeviceWindow.ShowDialog();
                 if (NoDeviceResult == DialogResult.OK)
                 {
                     foreach (DriveInfo drive in DriveInfo.GetDrives())
@@ -462,80 +461,80 @@ namespace VelraTo
                 
                 // Shares are measured against the total drive capacity, not the used space, so the
                 // four values add up to the usage percentage rather than to 100.
-                string ŤMusic  = GetPercentageByLong(SizeMusic,  DeviceInfo.TotalSize, 2);
-                string ŤMovies = GetPercentageByLong(SizeMovies, DeviceInfo.TotalSize, 2);
-                string ŤImages = GetPercentageByLong(SizeImages, DeviceInfo.TotalSize, 2);
-                string ŤOthers = GetPercentageByLong(SizeOthers, DeviceInfo.TotalSize, 2);
+                string PercentMusic  = GetPercentageByLong(SizeMusic,  DeviceInfo.TotalSize, 2);
+                string PercentMovies = GetPercentageByLong(SizeMovies, DeviceInfo.TotalSize, 2);
+                string PercentImages = GetPercentageByLong(SizeImages, DeviceInfo.TotalSize, 2);
+                string PercentOthers = GetPercentageByLong(SizeOthers, DeviceInfo.TotalSize, 2);
 
                 // ",00" means a share under 0.005 %, which is shown as 0%. A leading decimal
                 // separator is otherwise given a zero, as in "0,45%".
                 string Separator = CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator;
-                if (ŤMusic.StartsWith(Separator + "00"))
+                if (PercentMusic.StartsWith(Separator + "00"))
                 {
                     Music.SubItems.Add("0%");
                 }
-                else if (ŤMusic.StartsWith(Separator))
+                else if (PercentMusic.StartsWith(Separator))
                 {
-                    Music.SubItems.Add("0" + ŤMusic + "%");
+                    Music.SubItems.Add("0" + PercentMusic + "%");
                 }
-                else if (ŤMusic.StartsWith("0"))
+                else if (PercentMusic.StartsWith("0"))
                 {
                     Music.SubItems.Add("0%");
                 }
                 else
                 {
-                    Music.SubItems.Add(ŤMusic + "%");
+                    Music.SubItems.Add(PercentMusic + "%");
                 }
 
-                if (ŤMovies.StartsWith(Separator + "00"))
+                if (PercentMovies.StartsWith(Separator + "00"))
                 {
                     Movies.SubItems.Add("0%");
                 }
-                else if (ŤMovies.StartsWith(Separator))
+                else if (PercentMovies.StartsWith(Separator))
                 {
-                    Movies.SubItems.Add("0" + ŤMovies + "%");
+                    Movies.SubItems.Add("0" + PercentMovies + "%");
                 }
-                else if (ŤMovies.StartsWith("0"))
+                else if (PercentMovies.StartsWith("0"))
                 {
                     Movies.SubItems.Add("0%");
                 }
                 else
                 {
-                    Movies.SubItems.Add(ŤMovies + "%");
+                    Movies.SubItems.Add(PercentMovies + "%");
                 }
 
-                if (ŤImages.StartsWith(Separator + "00"))
+                if (PercentImages.StartsWith(Separator + "00"))
                 {
                     Images.SubItems.Add("0%");
                 }
-                else if (ŤImages.StartsWith(Separator))
+                else if (PercentImages.StartsWith(Separator))
                 {
-                    Images.SubItems.Add("0" + ŤImages + "%");
+                    Images.SubItems.Add("0" + PercentImages + "%");
                 }
-                else if (ŤImages.StartsWith("0"))
+                else if (PercentImages.StartsWith("0"))
                 {
                     Images.SubItems.Add("0%");
                 }
                 else
                 {
-                    Images.SubItems.Add(ŤImages + "%");
+                    Images.SubItems.Add(PercentImages + "%");
                 }
 
-                if (ŤOthers.StartsWith(Separator + "00"))
+                if (PercentOthers.StartsWith(Separator + "00"))
                 {
                     Others.SubItems.Add("0%");
                 }
-                else if (ŤOthers.StartsWith(Separator))
+                else if (PercentOthers.StartsWith(Separator))
                 {
-                    Others.SubItems.Add("0" + ŤOthers + "%");
+                    Others.SubItems.Add("0" + PercentOthers + "%");
                 }
-                else if (ŤOthers.StartsWith("0"))
+                else if (PercentOthers.StartsWith("0"))
                 {
                     Others.SubItems.Add("0%");
                 }
                 else
                 {
-                    Others.SubItems.Add(ŤOthers + "%");
+                    Others.SubItems.Add(PercentOthers + "%");
                 }
 
                 Items.Add(Music);
@@ -754,8 +753,7 @@ namespace VelraTo
         private void button1_Click(object sender, EventArgs e)
         {
             DeviceName DeviceNameWindow = new DeviceName(DeviceInfo.VolumeLabel);
-            DialogResult DeviceNameResult = new DialogResult();
-            DeviceNameResult = DeviceNameWindow.ShowDialog();
+            DialogResult DeviceNameResult = DeviceNameWindow.ShowDialog();
 
             if (DeviceNameResult == DialogResult.OK)
             {
@@ -763,14 +761,12 @@ namespace VelraTo
 
                 int i = Drives_cmb.SelectedIndex;
 
-                DriveInfo Drive = DeviceInfo;
-                
                 // The entry is replaced rather than edited, because a combo box does not refresh a
                 // plain string item in place. RemoveAt can change the selection too, so the flag is
                 // cleared before it.
                 Drives_cmb__index_changed = false;
                 Drives_cmb.Items.RemoveAt(i);
-                Drives_cmb.Items.Insert(i, Drive.VolumeLabel + " (" + Drive.Name.Substring(0, 2) + ")");
+                Drives_cmb.Items.Insert(i, DeviceInfo.VolumeLabel + " (" + DeviceInfo.Name.Substring(0, 2) + ")");
                 
                 Drives_cmb.SelectedIndex = i;
                 Drives_cmb__index_changed = true;
