@@ -14,8 +14,6 @@ using VelraTo.Properties;
 
 namespace VelraTo
 {
-    #region
-
     public class Form1_en : Form
     {
         #region Delegates
@@ -131,7 +129,7 @@ namespace VelraTo
             // InvokeRequired and Invoke on this form from a worker thread while the form is not
             // yet shown.
             CreateHandle();
-            Text = string.Format("{0}", AssemblyTitle);
+            Text = AssemblyTitle;
 
             // The device scan starts before the list view is set up. Its completion handler runs
             // SetCombobox, which selects index 0 and so starts the first drive scan.
@@ -505,11 +503,10 @@ namespace VelraTo
         {
             ArrayList tempListViewItems = new ArrayList();
 
-            long anzahlder_musik = 0;
-            long anzahlder_musik_real = 0;
-            long anzahlder_videoinfo = 0;
-            long anzahlder_imageinfo = 0;
-            long anzahlder_miscinfo = 0;
+            long SizeMusic = 0;
+            long SizeMovies = 0;
+            long SizeImages = 0;
+            long SizeOthers = 0;
 
             DirectoryInfo di = DeviceInfo.RootDirectory;
                                             //Speichert das Ziel der Arbeit [in diesem Fall Laufwerk in DeviceInfo.Name angegeben]
@@ -541,149 +538,143 @@ namespace VelraTo
             // AllDirectories lists the whole tree before the loop starts. A folder that cannot be
             // read makes GetFiles throw, and then no rows are added.
             FileInfo[] Files = di.GetFiles("*.*", SearchOption.AllDirectories);
+            foreach (FileInfo fi in Files)
             {
-                foreach (FileInfo fi in Files)
+                if (fi.Extension == ".mp3" || fi.Extension == ".wma" || fi.Extension == ".ogg" ||
+                    fi.Extension == ".wav")
                 {
-                    if (fi.Extension == ".mp3" || fi.Extension == ".wma" || fi.Extension == ".ogg" ||
-                        fi.Extension == ".wav")
-                    {
-                        anzahlder_musik += fi.Length;
-                    }
-                    else if (fi.Extension == ".avi")
-                    {
-                        anzahlder_videoinfo += fi.Length;
-                    }
-                    else if (fi.Extension == ".jpg" || fi.Extension == ".png" || fi.Extension == ".gif")
-                    {
-                        anzahlder_imageinfo += fi.Length;
-                    }
-                    else
-                    {
-                        anzahlder_miscinfo += fi.Length;
-                    }
-
-                    // path_size is the running byte total that drives both progress displays. It
-                    // is compared against ThisFilesOnDevices for this drive.
-                    path_size += fi.Length;
-
-                    // Both progress updates are sent synchronously after every file.
-                    // Details_prg.Value accepts only 0..100, the Maximum set in
-                    // DoWork_OnSelectedIndexChanged, so the running total must not pass the stored
-                    // figure.
-                    Invoke(new UpdateProgessCallback__DeviceInfo_Details_Delegate(UpdateProgress__DeviceInfo_Details),
-                           new object[] {path_size});
-                    Invoke(new UpdateProgessCallback2__DeviceInfo_Details_Delegate(UpdateProgress2__DeviceInfo_Details),
-                           new object[] {path_size});
+                    SizeMusic += fi.Length;
                 }
+                else if (fi.Extension == ".avi")
+                {
+                    SizeMovies += fi.Length;
+                }
+                else if (fi.Extension == ".jpg" || fi.Extension == ".png" || fi.Extension == ".gif")
+                {
+                    SizeImages += fi.Length;
+                }
+                else
+                {
+                    SizeOthers += fi.Length;
+                }
+
+                // path_size is the running byte total that drives both progress displays. It
+                // is compared against ThisFilesOnDevices for this drive.
+                path_size += fi.Length;
+
+                // Both progress updates are sent synchronously after every file.
+                // Details_prg.Value accepts only 0..100, the Maximum set in
+                // DoWork_OnSelectedIndexChanged, so the running total must not pass the stored
+                // figure.
+                Invoke(new UpdateProgessCallback__DeviceInfo_Details_Delegate(UpdateProgress__DeviceInfo_Details),
+                       new object[] {path_size});
+                Invoke(new UpdateProgessCallback2__DeviceInfo_Details_Delegate(UpdateProgress2__DeviceInfo_Details),
+                       new object[] {path_size});
             }
 
+            lvi_subitem.Text = FormatSize(SizeMusic);
+            lvi_subitem2.Text = FormatSize(SizeMovies);
+            lvi_subitem3.Text = FormatSize(SizeImages);
+            lvi_subitem4.Text = FormatSize(SizeOthers);
+
+            lvi.SubItems.Add(lvi_subitem);
+            lvi2.SubItems.Add(lvi_subitem2);
+            lvi3.SubItems.Add(lvi_subitem3);
+            lvi4.SubItems.Add(lvi_subitem4);
+
+            // Each share is measured against the drive's total size, not the sum of the files,
+            // so the four percentages need not add up to 100.
+            string Prozent1 = GetPercentageByLong(SizeMusic, DeviceInfo.TotalSize, 2);
+            string Prozent2 = GetPercentageByLong(SizeMovies, DeviceInfo.TotalSize, 2);
+            string Prozent3 = GetPercentageByLong(SizeImages, DeviceInfo.TotalSize, 2);
+            string Prozent4 = GetPercentageByLong(SizeOthers, DeviceInfo.TotalSize, 2);
+
+            // With 2 decimals, a zero share formats as "00" and a share that rounds to
+            // zero formats as ",00" or ".00". Both are shown as "0%". Any other leading
+            // decimal separator gets a "0" added in front.
+            string Separator = CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator;
+            if (Prozent1.StartsWith(Separator + "00"))
             {
-                lvi_subitem.Text = FormatSize(anzahlder_musik);
-                lvi_subitem2.Text = FormatSize(anzahlder_videoinfo);
-                lvi_subitem3.Text = FormatSize(anzahlder_imageinfo);
-                lvi_subitem4.Text = FormatSize(anzahlder_miscinfo);
+                lvi.SubItems.Add("0%");
+            }
+            else if (Prozent1.StartsWith(Separator))
+            {
+                lvi.SubItems.Add("0" + Prozent1 + "%");
+            }
+            else if (Prozent1.StartsWith("0"))
+            {
+                lvi.SubItems.Add("0%");
+            }
+            else
+            {
+                lvi.SubItems.Add(Prozent1 + "%");
+            }
 
-                lvi.SubItems.Add(lvi_subitem);
-                lvi2.SubItems.Add(lvi_subitem2);
-                lvi3.SubItems.Add(lvi_subitem3);
-                lvi4.SubItems.Add(lvi_subitem4);
+            if (Prozent2.StartsWith(Separator + "00"))
+            {
+                lvi2.SubItems.Add("0%");
+            }
+            else if (Prozent2.StartsWith(Separator))
+            {
+                lvi2.SubItems.Add("0" + Prozent2 + "%");
+            }
+            else if (Prozent2.StartsWith("0"))
+            {
+                lvi2.SubItems.Add("0%");
+            }
+            else
+            {
+                lvi2.SubItems.Add(Prozent2 + "%");
+            }
 
-                // Each share is measured against the drive's total size, not the sum of the files,
-                // so the four percentages need not add up to 100.
-                string Prozent1 = GetPercentageByLong(anzahlder_musik, DeviceInfo.TotalSize, 2);
-                string Prozent2 = GetPercentageByLong(anzahlder_videoinfo, DeviceInfo.TotalSize, 2);
-                string Prozent3 = GetPercentageByLong(anzahlder_imageinfo, DeviceInfo.TotalSize, 2);
-                string Prozent4 = GetPercentageByLong(anzahlder_miscinfo, DeviceInfo.TotalSize, 2);
+            if (Prozent3.StartsWith(Separator + "00"))
+            {
+                lvi3.SubItems.Add("0%");
+            }
+            else if (Prozent3.StartsWith(Separator))
+            {
+                lvi3.SubItems.Add("0" + Prozent3 + "%");
+            }
+            else if (Prozent3.StartsWith("0"))
+            {
+                lvi3.SubItems.Add("0%");
+            }
+            else
+            {
+                lvi3.SubItems.Add(Prozent3 + "%");
+            }
 
-                {
-                    // With 2 decimals, a zero share formats as "00" and a share that rounds to
-                    // zero formats as ",00" or ".00". Both are shown as "0%". Any other leading
-                    // decimal separator gets a "0" added in front.
-                    string Separator = CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator;
-                    if (Prozent1.StartsWith(Separator + "00"))
-                    {
-                        lvi.SubItems.Add("0%");
-                    }
-                    else if (Prozent1.StartsWith(Separator))
-                    {
-                        lvi.SubItems.Add("0" + Prozent1 + "%");
-                    }
-                    else if (Prozent1.StartsWith("0"))
-                    {
-                        lvi.SubItems.Add("0%");
-                    }
-                    else
-                    {
-                        lvi.SubItems.Add(Prozent1 + "%");
-                    }
+            if (Prozent4.StartsWith(Separator + "00"))
+            {
+                lvi4.SubItems.Add("0%");
+            }
+            else if (Prozent4.StartsWith(Separator))
+            {
+                lvi4.SubItems.Add("0" + Prozent4 + "%");
+            }
+            else if (Prozent4.StartsWith("0"))
+            {
+                lvi4.SubItems.Add("0%");
+            }
+            else
+            {
+                lvi4.SubItems.Add(Prozent4 + "%");
+            }
 
-                    if (Prozent2.StartsWith(Separator + "00"))
-                    {
-                        lvi2.SubItems.Add("0%");
-                    }
-                    else if (Prozent2.StartsWith(Separator))
-                    {
-                        lvi2.SubItems.Add("0" + Prozent2 + "%");
-                    }
-                    else if (Prozent2.StartsWith("0"))
-                    {
-                        lvi2.SubItems.Add("0%");
-                    }
-                    else
-                    {
-                        lvi2.SubItems.Add(Prozent2 + "%");
-                    }
+            tempListViewItems.Add(lvi);
+            tempListViewItems.Add(lvi2);
+            tempListViewItems.Add(lvi3);
+            tempListViewItems.Add(lvi4);
 
-                    if (Prozent3.StartsWith(Separator + "00"))
-                    {
-                        lvi3.SubItems.Add("0%");
-                    }
-                    else if (Prozent3.StartsWith(Separator))
-                    {
-                        lvi3.SubItems.Add("0" + Prozent3 + "%");
-                    }
-                    else if (Prozent3.StartsWith("0"))
-                    {
-                        lvi3.SubItems.Add("0%");
-                    }
-                    else
-                    {
-                        lvi3.SubItems.Add(Prozent3 + "%");
-                    }
+            ListViewItem[] listViewItems = (ListViewItem[]) tempListViewItems.ToArray(typeof (ListViewItem));
 
-                    if (Prozent4.StartsWith(Separator + "00"))
-                    {
-                        lvi4.SubItems.Add("0%");
-                    }
-                    else if (Prozent4.StartsWith(Separator))
-                    {
-                        lvi4.SubItems.Add("0" + Prozent4 + "%");
-                    }
-                    else if (Prozent4.StartsWith("0"))
-                    {
-                        lvi4.SubItems.Add("0%");
-                    }
-                    else
-                    {
-                        lvi4.SubItems.Add(Prozent4 + "%");
-                    }
-
-                    tempListViewItems.Add(lvi);
-                    tempListViewItems.Add(lvi2);
-                    tempListViewItems.Add(lvi3);
-                    tempListViewItems.Add(lvi4);
-
-                    ListViewItem[] listViewItems = (ListViewItem[]) tempListViewItems.ToArray(typeof (ListViewItem));
-
-                    if (InvokeRequired)
-                    {
-                        Invoke(new DeviceInfo_Details_Delegate(Details__Add_ListViewItems), new object[] {listViewItems});
-                    }
-                    else
-                    {
-                        Details__Add_ListViewItems(listViewItems);
-                    }
-                }
+            if (InvokeRequired)
+            {
+                Invoke(new DeviceInfo_Details_Delegate(Details__Add_ListViewItems), new object[] {listViewItems});
+            }
+            else
+            {
+                Details__Add_ListViewItems(listViewItems);
             }
         }
 
@@ -717,8 +708,6 @@ namespace VelraTo
 
         private void UpdateProgress2__DeviceInfo_Details(long finishedFolders)
         {
-            GetPercentageByLongAsInt(finishedFolders,
-                                     ThisFilesOnDevices[Drives_cmb__index], 0);
             Details_prg.Value =
                 Convert.ToInt32(GetPercentageByLongAsInt(finishedFolders,
                                                          ThisFilesOnDevices[Drives_cmb__index], 0));
@@ -923,14 +912,13 @@ namespace VelraTo
                 DeviceInfo.VolumeLabel = deviceName.resultText;
 
                 int ComboBox_SelectedIndex = Drives_cmb.SelectedIndex;
-                DriveInfo drive = DeviceInfo;
 
                 // RemoveAt and Insert change the selection, so the flag is cleared until the same
                 // index is selected again. This keeps the rename from starting a new scan.
                 Drives_cmb__index_changed = false;
                 Drives_cmb.Items.RemoveAt(ComboBox_SelectedIndex);
                 Drives_cmb.Items.Insert(ComboBox_SelectedIndex,
-                                        drive.VolumeLabel + " (" + drive.Name.Substring(0, 2) + ")");
+                                        DeviceInfo.VolumeLabel + " (" + DeviceInfo.Name.Substring(0, 2) + ")");
                 Drives_cmb.SelectedIndex = ComboBox_SelectedIndex;
                 Drives_cmb__index_changed = true;
             }
@@ -1532,6 +1520,4 @@ namespace VelraTo
             this.PerformLayout();
         }
     }
-
-    #endregion
 }
