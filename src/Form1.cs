@@ -27,7 +27,7 @@ namespace VelraTo
         int Drives_cmb__index = -1;
         bool Drives_cmb__index_changed = true;
 
-        int Details_lstv__int;
+        int Details_lstv__otherColumnsWidth;
 
         protected delegate void SetDriveIconCMS_Delegate();
         protected delegate void SetDriveIcon_Delegate(Image DriveImage);
@@ -35,10 +35,10 @@ namespace VelraTo
 
         protected delegate void SetForm_Visible__Delegate(bool isVisible);
         /// <summary>
-        /// FilesOnDevices holds one total per removable drive, in the same order as Devices. The
+        /// BytesOnDevices holds one total per removable drive, in the same order as Devices. The
         /// detail progress is measured against it by combo box index.
         /// </summary>
-        public Form1(long[] FilesOnDevices)
+        public Form1(long[] BytesOnDevices)
         {
             InitializeComponent();
             // The handle is forced here so that InvokeRequired and Invoke work from
@@ -62,9 +62,9 @@ namespace VelraTo
 
             // This stores the width taken by every column but the first, so that on resize only
             // the first column stretches. With the designer values it is 409 - 180 = 229.
-            Details_lstv__int = Details_lstv.Width - Details_lstv.Columns[0].Width;
+            Details_lstv__otherColumnsWidth = Details_lstv.Width - Details_lstv.Columns[0].Width;
 
-            ThisFilesOnDevices = FilesOnDevices;
+            ThisBytesOnDevices = BytesOnDevices;
         }
 
         /// <summary>
@@ -213,7 +213,7 @@ namespace VelraTo
                         }
                     }
                     // The Splash counted before this drive was there.
-                    ThisFilesOnDevices = Splash.GetFilesOnDevices();
+                    ThisBytesOnDevices = Splash.GetBytesOnDevices();
                 }
                 else
                 {
@@ -222,7 +222,7 @@ namespace VelraTo
             }
 
             // Devices keeps the order of the combo box entries. Its index is also used for
-            // ThisFilesOnDevices.
+            // ThisBytesOnDevices.
             Devices = (DriveInfo[])Drives.ToArray(typeof(DriveInfo));
 
             if (this.InvokeRequired)
@@ -379,7 +379,7 @@ namespace VelraTo
             DeviceInfo_Details_bgw.RunWorkerAsync();
         }
 
-        long[] ThisFilesOnDevices;
+        long[] ThisBytesOnDevices;
 
         /// <summary>
         /// Every file on the drive is scanned recursively and its size summed into one of four
@@ -443,7 +443,7 @@ namespace VelraTo
                 Size += file.Length;
 
                 // The running byte total is reported after each file. The percentage is taken
-                // against ThisFilesOnDevices for the selected drive.
+                // against ThisBytesOnDevices for the selected drive.
                 this.Invoke(new UpdateProgessCallback__DeviceInfo_Details_Delegate(UpdateProgress__DeviceInfo_Details), Size);
                 this.Invoke(new UpdateProgessCallback2__DeviceInfo_Details_Delegate(UpdateProgress2__DeviceInfo_Details), Size);
             }
@@ -571,15 +571,15 @@ namespace VelraTo
         }
 
         protected delegate void DeviceInfo_Details_Delegate(ListViewItem[] items);
-        protected delegate void UpdateProgessCallback2__DeviceInfo_Details_Delegate(long finishedFolders);
-        protected delegate void UpdateProgessCallback__DeviceInfo_Details_Delegate(long finishedFolders);
-        private void UpdateProgress__DeviceInfo_Details(long finishedFolders)
+        protected delegate void UpdateProgessCallback2__DeviceInfo_Details_Delegate(long finishedBytes);
+        protected delegate void UpdateProgessCallback__DeviceInfo_Details_Delegate(long finishedBytes);
+        private void UpdateProgress__DeviceInfo_Details(long finishedBytes)
         {
-            Details_Status__lbl.Text = "Aktueller Fortschritt: " + GetPercentageByLong(finishedFolders, ThisFilesOnDevices[Drives_cmb__index], 0) + "%";
+            Details_Status__lbl.Text = "Aktueller Fortschritt: " + GetPercentageByLong(finishedBytes, ThisBytesOnDevices[Drives_cmb__index], 0) + "%";
         }
-        private void UpdateProgress2__DeviceInfo_Details(long finishedFolders)
+        private void UpdateProgress2__DeviceInfo_Details(long finishedBytes)
         {
-            Details_prg.Value = Convert.ToInt32(GetPercentageByLongAsInt(finishedFolders, ThisFilesOnDevices[Drives_cmb__index], 0));
+            Details_prg.Value = Convert.ToInt32(GetPercentageByLongAsInt(finishedBytes, ThisBytesOnDevices[Drives_cmb__index], 0));
         }
         private void DeviceInfo_Details_bgw_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
@@ -612,7 +612,7 @@ namespace VelraTo
             Drives_cmb__index = Drives_cmb.SelectedIndex;
             DeviceInfo = Devices[Drives_cmb__index];
             // Files added since the last count would take the details progress past 100 %.
-            ThisFilesOnDevices[Drives_cmb__index] = Splash.GetFilesOnDevice(DeviceInfo);
+            ThisBytesOnDevices[Drives_cmb__index] = Splash.GetBytesOnDevice(DeviceInfo);
 
             Details_prg.Maximum = 100;
             Details_lstv.Items.Clear();
@@ -649,14 +649,14 @@ namespace VelraTo
 
         private void Details_lstv_Resize(object sender, EventArgs e)
         {
-            OrdnerCol.Width = Details_lstv.Width - Details_lstv__int;
+            OrdnerCol.Width = Details_lstv.Width - Details_lstv__otherColumnsWidth;
         }
 
         private void Details_lstv_ColumnWidthChanged(object sender, ColumnWidthChangedEventArgs e)
         {
             if (e.ColumnIndex == 0)
             {
-                Details_lstv__int = Details_lstv.Width - Details_lstv.Columns[e.ColumnIndex].Width;
+                Details_lstv__otherColumnsWidth = Details_lstv.Width - Details_lstv.Columns[e.ColumnIndex].Width;
             }
         }
 

@@ -27,8 +27,8 @@ namespace VelraTo
         protected delegate void SetDriveIcon_Delegate(Image DriveImage);
         protected delegate void SetForm_Visible__Delegate(bool isVisible);
         protected delegate void SetProgressbar_Details__Delegate(int Files);
-        protected delegate void UpdateProgessCallback2__DeviceInfo_Details_Delegate(long finishedFolders);
-        protected delegate void UpdateProgessCallback__DeviceInfo_Details_Delegate(long finishedFolders);
+        protected delegate void UpdateProgessCallback2__DeviceInfo_Details_Delegate(long finishedBytes);
+        protected delegate void UpdateProgessCallback__DeviceInfo_Details_Delegate(long finishedBytes);
 
         #endregion
 
@@ -66,8 +66,8 @@ namespace VelraTo
         private DriveInfo[] Devices;
         private int Drives_cmb__index = -1;
         private bool Drives_cmb__index_changed = true;
-        private int Details_lstv__int;
-        private long[] ThisFilesOnDevices;
+        private int Details_lstv__otherColumnsWidth;
+        private long[] ThisBytesOnDevices;
 
         #endregion
 
@@ -122,7 +122,7 @@ namespace VelraTo
 
         #endregion
 
-        public Form1_en(long[] FilesOnDevices)
+        public Form1_en(long[] BytesOnDevices)
         {
             InitializeComponent();
             // The handle must exist before GetDevices_bgw starts, because its DoWork calls
@@ -148,11 +148,11 @@ namespace VelraTo
             // This keeps the gap between the list width and the first column, so
             // Details_lstv_Resize can stretch only the first column. With the designer sizes this
             // is 409 - 180 = 229.
-            Details_lstv__int = Details_lstv.Width - Details_lstv.Columns[0].Width;
+            Details_lstv__otherColumnsWidth = Details_lstv.Width - Details_lstv.Columns[0].Width;
 
             // This is indexed by combo box position, so its order must match Devices. The progress
             // handlers divide the summed bytes by the entry for the selected drive.
-            ThisFilesOnDevices = FilesOnDevices;
+            ThisBytesOnDevices = BytesOnDevices;
         }
 
         /// <summary>
@@ -320,7 +320,7 @@ namespace VelraTo
                         }
                     }
                     // The Splash counted before this drive was there.
-                    ThisFilesOnDevices = Splash.GetFilesOnDevices();
+                    ThisBytesOnDevices = Splash.GetBytesOnDevices();
                 }
                 else
                 {
@@ -559,7 +559,7 @@ namespace VelraTo
                 }
 
                 // path_size is the running byte total that drives both progress displays. It
-                // is compared against ThisFilesOnDevices for this drive.
+                // is compared against ThisBytesOnDevices for this drive.
                 path_size += fi.Length;
 
                 // Both progress updates are sent synchronously after every file.
@@ -699,18 +699,18 @@ namespace VelraTo
             }
         }
 
-        private void UpdateProgress__DeviceInfo_Details(long finishedFolders)
+        private void UpdateProgress__DeviceInfo_Details(long finishedBytes)
         {
             Details_Status__lbl.Text = "Current progress: " +
-                                       GetPercentageByLong(finishedFolders, ThisFilesOnDevices[Drives_cmb__index], 0) +
+                                       GetPercentageByLong(finishedBytes, ThisBytesOnDevices[Drives_cmb__index], 0) +
                                        "%";
         }
 
-        private void UpdateProgress2__DeviceInfo_Details(long finishedFolders)
+        private void UpdateProgress2__DeviceInfo_Details(long finishedBytes)
         {
             Details_prg.Value =
-                Convert.ToInt32(GetPercentageByLongAsInt(finishedFolders,
-                                                         ThisFilesOnDevices[Drives_cmb__index], 0));
+                Convert.ToInt32(GetPercentageByLongAsInt(finishedBytes,
+                                                         ThisBytesOnDevices[Drives_cmb__index], 0));
         }
 
         private void DeviceInfo_Details_bgw_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
@@ -738,7 +738,7 @@ namespace VelraTo
         }
 
         /// <summary>
-        /// The index is stored first, because the progress handlers read ThisFilesOnDevices through
+        /// The index is stored first, because the progress handlers read ThisBytesOnDevices through
         /// it while the scan runs.
         /// </summary>
         private void DoWork_OnSelectedIndexChanged()
@@ -746,7 +746,7 @@ namespace VelraTo
             Drives_cmb__index = Drives_cmb.SelectedIndex;
             DeviceInfo = Devices[Drives_cmb__index];
             // Files added since the last count would take the details progress past 100 %.
-            ThisFilesOnDevices[Drives_cmb__index] = Splash.GetFilesOnDevice(DeviceInfo);
+            ThisBytesOnDevices[Drives_cmb__index] = Splash.GetBytesOnDevice(DeviceInfo);
 
             // Both percentage helpers return values in 0..100, so the bar's Maximum is fixed at
             // 100.
@@ -785,7 +785,7 @@ namespace VelraTo
 
         private void Details_lstv_Resize(object sender, EventArgs e)
         {
-            OrdnerCol.Width = Details_lstv.Width - Details_lstv__int;
+            OrdnerCol.Width = Details_lstv.Width - Details_lstv__otherColumnsWidth;
         }
 
         private void Details_lstv_ColumnWidthChanged(object sender, ColumnWidthChangedEventArgs e)
@@ -793,7 +793,7 @@ namespace VelraTo
             if (e.ColumnIndex == 0)
             {
                 // Only a change to the first column moves the gap that Details_lstv_Resize keeps.
-                Details_lstv__int = Details_lstv.Width - Details_lstv.Columns[e.ColumnIndex].Width;
+                Details_lstv__otherColumnsWidth = Details_lstv.Width - Details_lstv.Columns[e.ColumnIndex].Width;
             }
         }
 

@@ -23,14 +23,14 @@ namespace VelraTo
         /// Form1.GetDevices_bgw_DoWork and DeviceInfo_Details_bgw_DoWork, so that the details
         /// progress reaches exactly 100 % at the end of a scan.
         /// </summary>
-        public static long[] GetFilesOnDevices()
+        public static long[] GetBytesOnDevices()
         {
             ArrayList Totals = new ArrayList();
             foreach (DriveInfo drive in DriveInfo.GetDrives())
             {
                 if (drive.IsReady && drive.DriveType == DriveType.Removable)
                 {
-                    Totals.Add(GetFilesOnDevice(drive));
+                    Totals.Add(GetBytesOnDevice(drive));
                 }
             }
             return (long[])Totals.ToArray(typeof(long));
@@ -39,7 +39,7 @@ namespace VelraTo
         /// <summary>
         /// The bytes of every file on the drive, subfolders included.
         /// </summary>
-        public static long GetFilesOnDevice(DriveInfo drive)
+        public static long GetBytesOnDevice(DriveInfo drive)
         {
             long Size = 0;
             try
@@ -62,17 +62,17 @@ namespace VelraTo
 
         private void Count_bgw_DoWork(object sender, DoWorkEventArgs e)
         {
-            e.Result = GetFilesOnDevices();
+            e.Result = GetBytesOnDevices();
         }
 
         private void Count_bgw_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            long[] FilesOnDevices = (long[])e.Result;
+            long[] BytesOnDevices = (long[])e.Result;
             IniFile Config = new IniFile(Application.StartupPath + "\\data\\settings.ini");
             if (Config.getValue("Main", "language", false) == "en")
-                new Form1_en(FilesOnDevices).Show();
+                new Form1_en(BytesOnDevices).Show();
             else
-                new Form1(FilesOnDevices).Show();
+                new Form1(BytesOnDevices).Show();
             Close();
         }
     }

@@ -32,7 +32,7 @@ namespace VelraTo.Tests
             Environment.SetEnvironmentVariable("VELRATO_DRIVES", first + Path.PathSeparator + second);
             Ui.Run(() =>
             {
-                Form1 main = Scanned(new Form1(Splash.GetFilesOnDevices()), "4 Elemente");
+                Form1 main = Scanned(new Form1(Splash.GetBytesOnDevices()), "4 Elemente");
 
                 ComboBox drives = Ui.Find<ComboBox>(main, "Drives_cmb");
                 Assert.Equal(new object[] { Path.GetFileName(first) + " (E:)", Path.GetFileName(second) + " (F:)" }, drives.Items.Cast<object>());
@@ -60,7 +60,7 @@ namespace VelraTo.Tests
             Ui.WriteFile(Path.Combine(stick, "f.MP3"), 300);
             Ui.Run(() =>
             {
-                Form1_en main = Scanned(new Form1_en(Splash.GetFilesOnDevices()), "4 items");
+                Form1_en main = Scanned(new Form1_en(Splash.GetBytesOnDevices()), "4 items");
 
                 ListView details = Ui.Find<ListView>(main, "Details_lstv");
                 Assert.Equal(new[] { "Music 3.91 KB", "Videos 1.95 KB", "Pictures 4.88 KB", "Miscellaneous 1000 B" },
@@ -79,7 +79,7 @@ namespace VelraTo.Tests
             Environment.SetEnvironmentVariable("VELRATO_DRIVES", first + Path.PathSeparator + second);
             Ui.Run(() =>
             {
-                Form1 main = Scanned(new Form1(Splash.GetFilesOnDevices()), "4 Elemente");
+                Form1 main = Scanned(new Form1(Splash.GetBytesOnDevices()), "4 Elemente");
                 ComboBox drives = Ui.Find<ComboBox>(main, "Drives_cmb");
                 ListView details = Ui.Find<ListView>(main, "Details_lstv");
                 Ui.WriteFile(Path.Combine(first, "b.avi"), 2000);
@@ -114,7 +114,7 @@ namespace VelraTo.Tests
             File.WriteAllLines(autorun, new[] { "[autorun]", "open=start.exe", "icon=SYSTEM\\M6.ico" });
             Ui.Run(() =>
             {
-                Form1 main = Scanned(new Form1(Splash.GetFilesOnDevices()), "4 Elemente");
+                Form1 main = Scanned(new Form1(Splash.GetBytesOnDevices()), "4 Elemente");
                 Button drive = Ui.Find<Button>(main, "DriveIcon_btn");
                 ToolStripMenuItem change = MenuItem(main, "DriveIcon_ändern__cms");
                 ToolStripMenuItem delete = MenuItem(main, "DriveIcon_löschen__cms");
@@ -139,7 +139,7 @@ namespace VelraTo.Tests
             Ui.WriteFile(Path.Combine(stick, "a.txt"), 10);
             Ui.Run(() =>
             {
-                Form1_en main = Scanned(new Form1_en(Splash.GetFilesOnDevices()), "4 items");
+                Form1_en main = Scanned(new Form1_en(Splash.GetBytesOnDevices()), "4 items");
                 ComboBox drives = Ui.Find<ComboBox>(main, "Drives_cmb");
 
                 Assert.Equal(Path.GetFileName(stick), Rename(main, "Ignored", "Cancel_btn"));
@@ -171,7 +171,7 @@ namespace VelraTo.Tests
                     dialog.BeginInvoke(new Action(() => Ui.Find<Button>(dialog, "OK_btn").PerformClick()));
                 };
                 plugIn.Start();
-                long[] none = Splash.GetFilesOnDevices();
+                long[] none = Splash.GetBytesOnDevices();
                 Assert.Empty(none);
 
                 Form1 main = Scanned(new Form1(none), "4 Elemente");

@@ -55,7 +55,7 @@ namespace VelraTo.Tests
             Ui.WriteFile(Path.Combine(stick, "noextension"), 7);
             Environment.SetEnvironmentVariable("VELRATO_DRIVES", stick + "-unplugged" + Path.PathSeparator + stick);
 
-            Assert.Equal(new long[] { 8007 }, Splash.GetFilesOnDevices());
+            Assert.Equal(new long[] { 8007 }, Splash.GetBytesOnDevices());
         }
 
         [Fact]
