@@ -212,8 +212,8 @@ namespace VelraTo
                             Drives.Add(drive);
                         }
                     }
-                    // The Splash counted before this drive was there.
-                    ThisBytesOnDevices = Splash.GetBytesOnDevices();
+                    // The Splash found no drive, so there is one entry to make per drive found now.
+                    ThisBytesOnDevices = new long[Drives.Count];
                 }
                 else
                 {
@@ -401,6 +401,13 @@ namespace VelraTo
 
             DirectoryInfo DevicePath = DeviceInfo.RootDirectory;
             FileInfo[] AllFiles = DevicePath.GetFiles("*.*", SearchOption.AllDirectories);
+
+            // The total is taken from this same list, so files added since the Splash counted
+            // can't take the progress past 100 %.
+            long Total = 0;
+            foreach (FileInfo file in AllFiles)
+                Total += file.Length;
+            ThisBytesOnDevices[Drives_cmb__index] = Total;
 
             ListViewItem Music = new ListViewItem();
             ListViewItem Movies = new ListViewItem();
@@ -611,8 +618,6 @@ namespace VelraTo
         {
             Drives_cmb__index = Drives_cmb.SelectedIndex;
             DeviceInfo = Devices[Drives_cmb__index];
-            // Files added since the last count would take the details progress past 100 %.
-            ThisBytesOnDevices[Drives_cmb__index] = Splash.GetBytesOnDevice(DeviceInfo);
 
             Details_prg.Maximum = 100;
             Details_lstv.Items.Clear();

@@ -319,8 +319,8 @@ namespace VelraTo
                             tempDrivesList.Add(drive);
                         }
                     }
-                    // The Splash counted before this drive was there.
-                    ThisBytesOnDevices = Splash.GetBytesOnDevices();
+                    // The Splash found no drive, so there is one entry to make per drive found now.
+                    ThisBytesOnDevices = new long[tempDrivesList.Count];
                 }
                 else
                 {
@@ -538,6 +538,14 @@ namespace VelraTo
             // AllDirectories lists the whole tree before the loop starts. A folder that cannot be
             // read makes GetFiles throw, and then no rows are added.
             FileInfo[] Files = di.GetFiles("*.*", SearchOption.AllDirectories);
+
+            // The total is taken from this same list, so files added since the Splash counted
+            // can't take the progress past 100 %.
+            long Total = 0;
+            foreach (FileInfo fi in Files)
+                Total += fi.Length;
+            ThisBytesOnDevices[Drives_cmb__index] = Total;
+
             foreach (FileInfo fi in Files)
             {
                 if (fi.Extension == ".mp3" || fi.Extension == ".wma" || fi.Extension == ".ogg" ||
@@ -745,8 +753,6 @@ namespace VelraTo
         {
             Drives_cmb__index = Drives_cmb.SelectedIndex;
             DeviceInfo = Devices[Drives_cmb__index];
-            // Files added since the last count would take the details progress past 100 %.
-            ThisBytesOnDevices[Drives_cmb__index] = Splash.GetBytesOnDevice(DeviceInfo);
 
             // Both percentage helpers return values in 0..100, so the bar's Maximum is fixed at
             // 100.

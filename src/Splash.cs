@@ -19,9 +19,9 @@ namespace VelraTo
         }
 
         /// <summary>
-        /// One byte total per ready removable drive, in the order and with the file search of
-        /// Form1.GetDevices_bgw_DoWork and DeviceInfo_Details_bgw_DoWork, so that the details
-        /// progress reaches exactly 100 % at the end of a scan.
+        /// One byte total per ready removable drive, in the order of Form1.GetDevices_bgw_DoWork,
+        /// so that each entry belongs to the drive at that combo box index. Each details scan
+        /// replaces its drive's entry with the total of the files it lists.
         /// </summary>
         public static long[] GetBytesOnDevices()
         {
