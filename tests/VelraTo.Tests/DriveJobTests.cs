@@ -174,7 +174,12 @@ namespace VelraTo.Tests
                 long[] none = Splash.GetBytesOnDevices();
                 Assert.Empty(none);
 
-                Form1 main = Scanned(new Form1(none), "4 Elemente");
+                // The dialog's button belongs to the worker's thread, and Mono's X11 driver reads
+                // it from this thread while pumping, which the check would report now and then.
+                Control.CheckForIllegalCrossThreadCalls = false;
+                Form1 main;
+                try { main = Scanned(new Form1(none), "4 Elemente"); }
+                finally { Control.CheckForIllegalCrossThreadCalls = true; }
 
                 Assert.True(main.Visible);
                 Assert.Equal("2.93 KB", Ui.Find<ListView>(main, "Details_lstv").Items[0].SubItems[1].Text);
